@@ -33,7 +33,7 @@ namespace ConsoleApplicationVector3 {
             // The stack reverses the node order, so the text runs from place 1 to Length().
             Stack<T> s = new Stack<T>();
             Node<T> p = list.GetFirst();
-            while (!(p == null)) {
+            while (p != null) {
                 s.Push(p.GetInfo());
                 p = p.GetNext();
             }
